@@ -1,0 +1,4 @@
+public class MotorControl
+{
+	public static int totalscore = 0;   // the race's score
+}

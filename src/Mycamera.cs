@@ -1,0 +1,4 @@
+public class Mycamera
+{
+	public static int soundoff;
+}

@@ -1,0 +1,4 @@
+public class loading
+{
+	public static int soundoff;
+}
