@@ -150,8 +150,10 @@ public static class MenuScene
 				Console.WriteLine ("commands: tap NAME, drag DX");
 				continue;
 			}
-			string answer = words [0] == "tap" ? Tap (words [1]) : null;
-			if (words [0] == "drag")
+			string answer = null;
+			if (words [0] == "tap")
+				answer = Tap (words [1]);
+			else
 				Drag (Number (words [1]));
 			if (answer != null)
 				Console.WriteLine (answer);

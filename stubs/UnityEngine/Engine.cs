@@ -12,7 +12,15 @@ namespace UnityEngine
 	public static class Engine
 	{
 		public static List<GameObject> objects = new List<GameObject> ();
-		static List<Tuple<float, MonoBehaviour, string, IEnumerator>> later = new List<Tuple<float, MonoBehaviour, string, IEnumerator>> ();
+		// the Invokes and coroutines that wait for their time
+		class Pending
+		{
+			public float at;
+			public MonoBehaviour behaviour;
+			public string method;
+			public IEnumerator routine;
+		}
+		static List<Pending> later = new List<Pending> ();
 		static float time;
 
 		// an empty scene, as Unity has before it loads one
@@ -36,14 +44,14 @@ namespace UnityEngine
 			}
 			foreach (MonoBehaviour behaviour in behaviours)
 				Call (behaviour, "Update");
-			foreach (var due in later.Where (l => l.Item1 <= time + 0.0001f).ToList ())
+			foreach (Pending due in later.Where (p => p.at <= time + 0.0001f).ToList ())
 			{
 				if (!later.Remove (due))
 					continue;
-				if (due.Item4 != null)
-					Resume (due.Item2, due.Item4);
+				if (due.routine != null)
+					Resume (due.behaviour, due.routine);
 				else
-					Call (due.Item2, due.Item3);
+					Call (due.behaviour, due.method);
 			}
 		}
 
@@ -61,7 +69,7 @@ namespace UnityEngine
 
 		internal static void Later (MonoBehaviour behaviour, float seconds, string name, IEnumerator routine)
 		{
-			later.Add (Tuple.Create (time + seconds, behaviour, name, routine));
+			later.Add (new Pending { at = time + seconds, behaviour = behaviour, method = name, routine = routine });
 		}
 
 		internal static void Resume (MonoBehaviour behaviour, IEnumerator routine)
