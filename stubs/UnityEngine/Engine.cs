@@ -162,7 +162,10 @@ namespace UnityEngine
 			Dictionary<string, string> prefs = new Dictionary<string, string> ();
 			if (File.Exists (file))
 				foreach (string line in File.ReadAllLines (file))
-					prefs [line.Substring (0, line.IndexOf ('='))] = line.Substring (line.IndexOf ('=') + 1);
+				{
+					int cut = line.IndexOf ('=');
+					prefs [line.Substring (0, cut)] = line.Substring (cut + 1);
+				}
 			return prefs;
 		}
 
