@@ -659,12 +659,15 @@ void Update ()
 				soundoff.guiTexture.texture = off;
 				audio.enabled = true;
 				Mycamera.soundoff = 0;
+				BikeSelection.soundoff = 0;
+				loading.soundoff = 0;
 	
 			}
 			if(sound == true)
 			{
 				menuareaforsound.gameObject.audio.enabled = false;
 				audio.enabled = false;
+				Mycamera.soundoff = 1;
 				BikeSelection.soundoff = 1;
 				loading.soundoff = 1;
 				soundoff.guiTexture.texture = soundon;

@@ -209,11 +209,12 @@ public class MenuTests
 		Assert.Equal (0f, At ("sett").x);
 		Tap ("off");
 		Assert.False (Element ("Menu Area").audio.enabled || Element ("menu").audio.enabled);
-		Assert.Equal (new[] { 1, 1 }, new[] { BikeSelection.soundoff, loading.soundoff });
+		Assert.Equal (new[] { 1, 1, 1 }, new[] { BikeSelection.soundoff, loading.soundoff, Mycamera.soundoff });
 		Assert.Equal ("soundon", Picture ("off"));
 		Tap ("off");
 		Assert.True (Element ("Menu Area").audio.enabled && Element ("menu").audio.enabled);
 		Assert.Equal ("off", Picture ("off"));
+		Assert.Equal (new[] { 0, 0, 0 }, new[] { BikeSelection.soundoff, loading.soundoff, Mycamera.soundoff });
 		Tap ("sback");
 		MenuScene.Run (1);
 		Assert.Equal (0.3f, At ("startrace").y);
