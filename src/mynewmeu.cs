@@ -120,7 +120,7 @@ public class mynewmeu : MonoBehaviour
 		startbg.pixelInset = new Rect(-Screen.width / 2, -Screen.height / 2, Screen.width, Screen.height);
 			
 		score = GameObject.Find("score").guiText;		
-		score.guiText.text = " " + PlayerPrefs.GetInt("Final Score",MotorControl.totalscore) + "$";
+		score.text = " " + PlayerPrefs.GetInt("Final Score",MotorControl.totalscore) + "$";
 		menuareaforsound = GameObject.Find ("Menu Area");
 				if (levelstoopen > PlayerPrefs.GetInt("currentLevel",LevelNum))
 		{
@@ -168,15 +168,15 @@ public class mynewmeu : MonoBehaviour
 		title = GameObject.Find ("title").guiTexture;
 		title.pixelInset = new Rect(Screen.width, Screen.height, -Screen.width / 2, -Screen.height / 2);
 
-		tap = GUIUtils.FindAndFit ("continue").guiTexture;
+		tap = GUIUtils.FindAndFit ("continue");
 
-		buyPro = GUIUtils.FindAndFit ("buyprobutton").guiTexture;
+		buyPro = GUIUtils.FindAndFit ("buyprobutton");
 	
-		startrace = GUIUtils.FindAndFit ("startrace").guiTexture;
+		startrace = GUIUtils.FindAndFit ("startrace");
 	
-		settings = GUIUtils.FindAndFit ("SETTINGS").guiTexture;
+		settings = GUIUtils.FindAndFit ("SETTINGS");
 	
-		settingsbg = GUIUtils.FindAndFit ("sett").guiTexture;
+		settingsbg = GUIUtils.FindAndFit ("sett");
 	
 		content = GUIUtils.FindAndFit ("content");
 	
@@ -258,9 +258,9 @@ public class mynewmeu : MonoBehaviour
 		 fb.transform.position = new Vector3 ( 0.43f, -1 , 2);
 
 		 sback.transform.position = new Vector3 ( 0.69f, 1 , 2);
-	Color col = content.guiTexture.color;
+	Color col = content.color;
 	col.a = 0;
-	content.guiTexture.color = col;
+	content.color = col;
 
 		 content.transform.position = new Vector3 ( 0.3f, 0.35f , 1);
 
@@ -285,7 +285,7 @@ public class mynewmeu : MonoBehaviour
 			
 			StartCoroutine("SideCheck");
 		
-			title.gameObject.transform.position = new Vector3( 0.02f, 1f , 0);
+			title.transform.position = new Vector3( 0.02f, 1f , 0);
 		
 			iTween.MoveTo(selectlevel.gameObject, iTween.Hash( "x", 0f, "delay", 0.3f ,"easeType", iTween.EaseType.easeOutSine ));
 		
@@ -539,7 +539,7 @@ void Update ()
 	
 	if(Input.GetMouseButtonUp(0))
 	{
-		if(title.guiTexture.HitTest(Input.mousePosition))
+		if(title.HitTest(Input.mousePosition))
 		{
 			print("Is exists");
 		}
@@ -559,55 +559,55 @@ void Update ()
 			BikeSelection.levelselected = 1;
 			Application.LoadLevel("garage 3");
 		}
-		if(L2.GetScreenRect().Contains(Input.mousePosition) && L2.guiTexture.texture == level2)
+		if(L2.GetScreenRect().Contains(Input.mousePosition) && L2.texture == level2)
 		{
 			BikeSelection.levelselected = 2;
 			Application.LoadLevel("garage 3");
 			Debug.Log("Level2");
 		}
-		if(L3.GetScreenRect().Contains(Input.mousePosition) && L3.guiTexture.texture == level3)
+		if(L3.GetScreenRect().Contains(Input.mousePosition) && L3.texture == level3)
 		{
 			BikeSelection.levelselected = 3;
 			Application.LoadLevel("garage 3");
 			Debug.Log("Level3");
 		}
-		if(L4.GetScreenRect().Contains(Input.mousePosition) && L4.guiTexture.texture == level4)
+		if(L4.GetScreenRect().Contains(Input.mousePosition) && L4.texture == level4)
 		{
 			BikeSelection.levelselected = 4;
 			Application.LoadLevel("garage 3");
 			Debug.Log("Level4");
 		}
-		if(L5.GetScreenRect().Contains(Input.mousePosition) && L5.guiTexture.texture == level5)
+		if(L5.GetScreenRect().Contains(Input.mousePosition) && L5.texture == level5)
 		{
 			BikeSelection.levelselected = 5;
 			Application.LoadLevel("garage 3");
 			Debug.Log("Level5");
 		}
-		if(L6.GetScreenRect().Contains(Input.mousePosition) && L6.guiTexture.texture == level6)
+		if(L6.GetScreenRect().Contains(Input.mousePosition) && L6.texture == level6)
 		{
 			BikeSelection.levelselected = 6;
 			Application.LoadLevel("garage 3");
 			Debug.Log("Level6");
 		}
-		if(L7.GetScreenRect().Contains(Input.mousePosition)  && L7.guiTexture.texture == level7)
+		if(L7.GetScreenRect().Contains(Input.mousePosition)  && L7.texture == level7)
 		{
 			BikeSelection.levelselected = 7;
 			Application.LoadLevel("garage 3");
 			Debug.Log("Level7");
 		}
-		if(L8.GetScreenRect().Contains(Input.mousePosition) && L8.guiTexture.texture == level8)
+		if(L8.GetScreenRect().Contains(Input.mousePosition) && L8.texture == level8)
 		{
 			BikeSelection.levelselected = 8;
 			Application.LoadLevel("garage 3");
 			Debug.Log("Level8");
 		}
-		if(L9.GetScreenRect().Contains(Input.mousePosition) && L9.guiTexture.texture == level9)
+		if(L9.GetScreenRect().Contains(Input.mousePosition) && L9.texture == level9)
 		{
 			BikeSelection.levelselected = 9;
 			Application.LoadLevel("garage 3");
 			Debug.Log("Level9");
 		}
-		if(L10.GetScreenRect().Contains(Input.mousePosition) && L10.guiTexture.texture == level10)
+		if(L10.GetScreenRect().Contains(Input.mousePosition) && L10.texture == level10)
 		{
 			BikeSelection.levelselected = 10;
 			Application.LoadLevel("garage 3");
@@ -655,8 +655,8 @@ void Update ()
 			sound =! sound;
 			if(sound == false)
 			{
-				menuareaforsound.gameObject.audio.enabled = true;
-				soundoff.guiTexture.texture = off;
+				menuareaforsound.audio.enabled = true;
+				soundoff.texture = off;
 				audio.enabled = true;
 				Mycamera.soundoff = 0;
 				BikeSelection.soundoff = 0;
@@ -665,12 +665,12 @@ void Update ()
 			}
 			if(sound == true)
 			{
-				menuareaforsound.gameObject.audio.enabled = false;
+				menuareaforsound.audio.enabled = false;
 				audio.enabled = false;
 				Mycamera.soundoff = 1;
 				BikeSelection.soundoff = 1;
 				loading.soundoff = 1;
-				soundoff.guiTexture.texture = soundon;
+				soundoff.texture = soundon;
 			}
 		}
 	   if(lhome.GetScreenRect().Contains(Input.mousePosition))
@@ -799,8 +799,8 @@ void Gotolevels()
 	StartCoroutine("SideCheck");
 	gameObject.SendMessage("SoundNew");
 	MgBtn.SetActive (true);
-	iTween.MoveTo(MgBtn.gameObject,iTween.Hash ("x", 1.35f, "y",-7f, "time", 0.1f, "delay", 0f, "easeType", iTween.EaseType.easeOutQuint ));
-	iTween.MoveTo(MgBtn.gameObject,iTween.Hash ("x", 1.35f, "y",-2.803313f, "delay", 0.7f, "easeType", iTween.EaseType.easeOutQuint));
+	iTween.MoveTo(MgBtn,iTween.Hash ("x", 1.35f, "y",-7f, "time", 0.1f, "delay", 0f, "easeType", iTween.EaseType.easeOutQuint ));
+	iTween.MoveTo(MgBtn,iTween.Hash ("x", 1.35f, "y",-2.803313f, "delay", 0.7f, "easeType", iTween.EaseType.easeOutQuint));
 		
 	IntegerAdsManager.Instance.ShowAd(GameState.GAME_PLAY);
 	Invoke ("Showlevelad",1);
@@ -826,8 +826,8 @@ void Gotolevelsdown()
 		iTween.MoveTo(sback.gameObject, iTween.Hash( "y", 0.75f , "delay", 1.3f,"easeType", iTween.EaseType.easeOutQuint ));
 		iTween.MoveTo(box.gameObject,iTween.Hash ("y", -1f, "time", 0.3f, "easeType", iTween.EaseType.easeOutQuint));
 		lightt.SetActive(false);
-		iTween.MoveTo(MgBtn.gameObject,iTween.Hash ("x", 9.4f, "y",-7f, "time", 0.1f, "delay", 0f, "easeType", iTween.EaseType.easeOutQuint ));
-		iTween.MoveTo(MgBtn.gameObject,iTween.Hash ("x", 9.4f, "y",0.02f, "delay", 0.7f, "easeType", iTween.EaseType.easeOutQuint));
+		iTween.MoveTo(MgBtn,iTween.Hash ("x", 9.4f, "y",-7f, "time", 0.1f, "delay", 0f, "easeType", iTween.EaseType.easeOutQuint ));
+		iTween.MoveTo(MgBtn,iTween.Hash ("x", 9.4f, "y",0.02f, "delay", 0.7f, "easeType", iTween.EaseType.easeOutQuint));
 		
 		gameObject.SendMessage("SoundNew");
 	}
@@ -870,53 +870,53 @@ void Gotostoredown ()
 	{
 		if(levelstoopen == 2)
 		{
-			L2.guiTexture.texture = level2;
+			L2.texture = level2;
 		}
 		if(levelstoopen == 3) 
 		{
-			L3.guiTexture.texture = level3;
+			L3.texture = level3;
 			levelstoopen = 2;
 			CheckLevels();
 		}
 		if(levelstoopen == 4)
 		{
-			L4.guiTexture.texture = level4;
+			L4.texture = level4;
 			levelstoopen = 3;
 			CheckLevels();
 		}
 		if(levelstoopen == 5)
 		{
-			L5.guiTexture.texture = level5;
+			L5.texture = level5;
 			levelstoopen = 4;
 			CheckLevels();
 		}
 		if(levelstoopen == 6)
 		{
-			L6.guiTexture.texture = level6;
+			L6.texture = level6;
 			levelstoopen = 5;
 			CheckLevels();
 		}
 		if(levelstoopen == 7)
 		{
-			L7.guiTexture.texture = level7;
+			L7.texture = level7;
 			levelstoopen = 6;
 			CheckLevels();
 		}
 		if(levelstoopen == 8)
 		{
-			L8.guiTexture.texture = level8;
+			L8.texture = level8;
 			levelstoopen = 7;
 			CheckLevels();
 		}
 		if(levelstoopen == 9)
 		{
-			L9.guiTexture.texture = level9;
+			L9.texture = level9;
 			levelstoopen = 8;
 			CheckLevels();
 		}
 		if(levelstoopen == 10)
 		{
-			L10.guiTexture.texture = level10;
+			L10.texture = level10;
 			levelstoopen = 9;
 			CheckLevels();
 		}

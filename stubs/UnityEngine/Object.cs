@@ -59,7 +59,6 @@ namespace UnityEngine
 			return Engine.objects.Find (o => o.name == name && o.activeInHierarchy);
 		}
 
-		public GameObject gameObject { get { return this; } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture> (); } }
 		public GUIText guiText { get { return GetComponent<GUIText> (); } }
 		public AudioSource audio { get { return GetComponent<AudioSource> (); } }
@@ -102,7 +101,6 @@ namespace UnityEngine
 		public GameObject gameObject;
 		public Transform transform { get { return gameObject.transform; } }
 		public GUITexture guiTexture { get { return gameObject.guiTexture; } }
-		public GUIText guiText { get { return gameObject.guiText; } }
 		public AudioSource audio { get { return gameObject.audio; } }
 	}
 
