@@ -80,7 +80,7 @@ public class mynewmeu : MonoBehaviour
 				public GameObject levels;
 						public Texture off;
 						public Texture soundon;
-						private bool sound;
+						private bool muted;
 						private GUITexture lmore;
 						private GUITexture lhome;
 
@@ -652,8 +652,8 @@ void Update ()
 		}
 		if(soundoff.GetScreenRect().Contains(Input.mousePosition))
 		{
-			sound =! sound;
-			if(sound == false)
+			muted =! muted;
+			if(muted == false)
 			{
 				menuareaforsound.audio.enabled = true;
 				soundoff.texture = off;
@@ -663,7 +663,7 @@ void Update ()
 				loading.soundoff = 0;
 	
 			}
-			if(sound == true)
+			if(muted == true)
 			{
 				menuareaforsound.audio.enabled = false;
 				audio.enabled = false;
