@@ -1,4 +1,4 @@
-// One short test a job of ../shared/DESIGN.md, each through the menu scene that the example builds, then the rules.
+// One short test for each thing the menu does, each through the menu scene that the example builds, then the rules.
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
